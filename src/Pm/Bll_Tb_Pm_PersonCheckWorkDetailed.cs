@@ -1,0 +1,190 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using ELBELIA.Model.Pm;
+using ELBELIA.DAL.Pm;
+namespace ELBELIA.BLL.Pm
+{
+    /// <summary>
+    /// 人员考勤明细表 业务逻辑类Tb_Pm_PersonCheckWorkDetailed 的摘要说明。
+    /// </summary>
+    public class Bll_Tb_Pm_PersonCheckWorkDetailed
+    {
+        /// <summary>
+        /// Each instance owns its own data access object, created with the instance and never
+        /// replaced.
+        /// </summary>
+        private readonly ELBELIA.DAL.Pm.Dal_Tb_Pm_PersonCheckWorkDetailed dal=new ELBELIA.DAL.Pm.Dal_Tb_Pm_PersonCheckWorkDetailed();
+        public Bll_Tb_Pm_PersonCheckWorkDetailed()
+		{}
+		#region  BasicMethod
+
+		/// <summary>
+		/// 是否存在该记录
+		/// </summary>
+		public bool Exists(string Id)
+		{
+			return dal.Exists(Id);
+		}
+
+
+		/// <summary>
+		/// 增加一条数据
+		/// </summary>
+		public void Add(ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed model)
+		{
+			dal.Add(model);
+		}
+		/// <summary>
+		/// 更新一条数据
+		/// </summary>
+		public void Update(ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed model)
+		{
+			dal.Update(model);
+		}
+		/// <summary>
+		/// 删除一条数据
+		/// </summary>
+		public void Delete(string Id)
+		{
+			
+			dal.Delete(Id);
+		}
+		/// <summary>
+		/// 得到一个对象实体
+		/// </summary>
+		public ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed GetModel(string Id)
+		{
+			
+			return dal.GetModel(Id);
+		}
+
+		/// <summary>
+		/// 得到一个对象实体，从缓存中
+		/// </summary>
+		public ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed GetModelByCache(string Id)
+		{
+			
+			// The key is the prefix plus the raw Id; the prefix keeps these entries apart from
+			// other record types in the shared cache.
+			string CacheKey = "Tb_Pm_PersonCheckWorkDetailedModel-" + Id;
+			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
+			// Only a cache miss reaches the database.
+			if (objModel == null)
+			{
+				try
+				{
+					objModel = dal.GetModel(Id);
+					if (objModel != null)
+					{
+						int ModelCache = LTP.Common.ConfigHelper.GetConfigInt("ModelCache");
+						// Absolute expiry of ModelCache minutes from now with no sliding window; a
+						// value of 0 expires the entry at once.
+						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
+					}
+				}
+				catch{}
+			}
+			// Null when not found or the load failed; a miss is not cached and is retried next
+			// time.
+			return (ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed)objModel;
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return dal.GetList(strWhere);
+		}
+		/// <summary>
+		/// 获得前几行数据
+		/// </summary>
+		public DataSet GetList(int Top,string strWhere,string filedOrder)
+		{
+			return dal.GetList(Top,strWhere,filedOrder);
+		}
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public List<ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed> GetModelList(string strWhere)
+		{
+			DataSet ds = dal.GetList(strWhere);
+			// Only the first table of the returned set is read.
+			return DataTableToList(ds.Tables[0]);
+		}
+		/// <summary>
+		/// 将数据表转换为实体集合
+		/// </summary>
+		public List<ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed> DataTableToList(DataTable dt)
+		{
+            List<ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed> modelList = new List<ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed>();
+			// An empty table yields an empty list, never null.
+			int rowsCount = dt.Rows.Count;
+			if (rowsCount > 0)
+			{
+				ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed model;
+				for (int n = 0; n < rowsCount; n++)
+				{
+					model = new ELBELIA.Model.Pm.Tb_Pm_PersonCheckWorkDetailed();
+					model.Id=dt.Rows[n]["Id"].ToString();
+					model.PersonId=dt.Rows[n]["PersonId"].ToString();
+					// Year and month are the only parsed fields here; an empty value keeps the
+					// default, and any other non-integer text throws and stops the conversion.
+					if(dt.Rows[n]["ImportYear"].ToString()!="")
+					{
+						model.ImportYear=int.Parse(dt.Rows[n]["ImportYear"].ToString());
+					}
+					if(dt.Rows[n]["ImportMonth"].ToString()!="")
+					{
+						model.ImportMonth=int.Parse(dt.Rows[n]["ImportMonth"].ToString());
+					}
+					model.PersonName=dt.Rows[n]["PersonName"].ToString();
+					model.DepName=dt.Rows[n]["DepName"].ToString();
+					// All the attendance counts and times below are kept as text, so a null column
+					// becomes an empty string instead of a parse error.
+					model.WorkSign=dt.Rows[n]["WorkSign"].ToString();
+					model.CheckWorkAttendance=dt.Rows[n]["CheckWorkAttendance"].ToString();
+					model.Shift=dt.Rows[n]["Shift"].ToString();
+					model.ClockStartTime=dt.Rows[n]["ClockStartTime"].ToString();
+					model.CloCkEndTime=dt.Rows[n]["CloCkEndTime"].ToString();
+					model.AttendanceDays=dt.Rows[n]["AttendanceDays"].ToString();
+					model.RestDays=dt.Rows[n]["RestDays"].ToString();
+					model.WorkingHours=dt.Rows[n]["WorkingHours"].ToString();
+					model.Tardiness=dt.Rows[n]["Tardiness"].ToString();
+					model.LateWhenLong=dt.Rows[n]["LateWhenLong"].ToString();
+					model.SevereTardiness=dt.Rows[n]["SevereTardiness"].ToString();
+					model.SeriousLateness=dt.Rows[n]["SeriousLateness"].ToString();
+					model.LateDaysForAbsenteeism=dt.Rows[n]["LateDaysForAbsenteeism"].ToString();
+					model.LeaveEarlyFrequency=dt.Rows[n]["LeaveEarlyFrequency"].ToString();
+					model.LeaveEarlyWhenLong=dt.Rows[n]["LeaveEarlyWhenLong"].ToString();
+					model.SBQKFrequency=dt.Rows[n]["SBQKFrequency"].ToString();
+					model.XBQKFrequency=dt.Rows[n]["XBQKFrequency"].ToString();
+					model.AbsenteeismDays=dt.Rows[n]["AbsenteeismDays"].ToString();
+					modelList.Add(model);
+				}
+			}
+			return modelList;
+		}
+
+		/// <summary>
+		/// 获得数据列表
+		/// </summary>
+		public DataSet GetAllList()
+		{
+			// An empty condition is passed on as the filter for the full list.
+			return GetList("");
+		}
+
+		/// <summary>
+		///分页获取数据列表
+		/// </summary>
+		public DataSet GetList(out int PageCount,out int Counts,string StrCondition,int PageIndex,int PageSize,string SortField,int Sort)
+		{
+			// PageCount and Counts are set by the data layer alongside the page it returns.
+			return dal.GetList(out PageCount,out Counts,StrCondition,  PageIndex, PageSize, SortField, Sort);
+		}
+
+		#endregion  BasicMethod
+    }
+}
