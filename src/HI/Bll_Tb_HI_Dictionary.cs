@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using ELBELIA.Model.HI;
 using ELBELIA.DAL.HI;
-using ELBELIA.Common;
 
 namespace ELBELIA.BLL.HI
 {

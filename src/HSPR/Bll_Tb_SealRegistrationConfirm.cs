@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using ELBELIA.Model.HSPR;
 using ELBELIA.DAL.HSPR;
-using ELBELIA.Common;
 
 namespace ELBELIA.BLL.HSPR
 {

@@ -3,9 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using ELBELIA.Model.HSPR;
 using ELBELIA.DAL.HSPR;
-using ELBELIA.Common;
-using ELBELIA.Model.HD;
-using ELBELIA.DAL.HD;
 
 namespace ELBELIA.BLL.HSPR
 {

@@ -1,0 +1,20 @@
+using System;
+
+namespace Model.HI
+{
+    /// <summary>
+    /// Tb_HI_CheckRoomDefinition: one row of table Tb_HI_CheckRoomDefinition, key Id.
+    /// </summary>
+    public class Tb_HI_CheckRoomDefinition
+    {
+        public string Id { get; set; }
+        public string CommId { get; set; }
+        public string BuildSign { get; set; }
+        public string RoomSign { get; set; }
+        public int? IsDelete { get; set; }
+        public string AddPid { get; set; }
+        public DateTime? AddDate { get; set; }
+        public string DeletePid { get; set; }
+        public DateTime? DeleteDate { get; set; }
+    }
+}
