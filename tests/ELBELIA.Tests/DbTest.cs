@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using ELBELIA.DBUtility;
 using Microsoft.Data.Sqlite;
@@ -97,17 +100,32 @@ namespace ELBELIA.Tests
         /// Through a BLL as a caller uses it: Add, read back with GetModel and GetModelList,
         /// Update of one field, Delete, each checked.
         /// </summary>
-        protected static void AddReadUpdateDelete<T>(dynamic bll, T model, string key, string field, object changed)
+        protected static void AddReadUpdateDelete<T>(dynamic bll, T model, string key, string field, object changed, bool paged = false)
         {
             string id = (string)typeof(T).GetProperty(key).GetValue(model);
             bll.Add(model);
             AssertSameFields(model, (T)bll.GetModel(id));
             AssertSameFields(model, Assert.Single((List<T>)bll.GetModelList("")));
+            if (paged)
+            {
+                int pageCount, counts;
+                DataSet page = bll.GetList(out pageCount, out counts, "", 1, 10, key, 0);
+                Assert.Equal(1, counts);
+                Assert.Equal(id, Assert.Single(page.Tables[0].Rows.Cast<DataRow>())[key]);
+            }
             typeof(T).GetProperty(field).SetValue(model, changed);
             bll.Update(model);
             AssertSameFields(model, (T)bll.GetModel(id));
             bll.Delete(id);
             Assert.Null((T)bll.GetModel(id));
+        }
+
+        /// <summary>
+        /// The row of table whose Id is id, or null.
+        /// </summary>
+        protected static DataRow Row(string table, string id)
+        {
+            return DbHelperSQL.Query("SELECT * FROM " + table + " WHERE Id=@Id", new SqlParameter("@Id", id)).Tables[0].Rows.Cast<DataRow>().SingleOrDefault();
         }
 
         public void Dispose()
