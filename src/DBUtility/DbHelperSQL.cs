@@ -60,7 +60,7 @@ namespace ELBELIA.DBUtility
             using (SqliteDataReader reader = cmd.ExecuteReader())
             {
                 DataSet ds = new DataSet();
-                DataTable dt = new DataTable("ds");
+                DataTable dt = new DataTable();
                 dt.Load(reader);
                 ds.Tables.Add(dt);
                 return ds;
