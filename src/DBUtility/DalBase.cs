@@ -153,11 +153,11 @@ namespace ELBELIA.DBUtility
         }
 
         /// <summary>
-        /// The soft delete: IsDelete = 1 with DeletePid and DeleteDate, by Id; the row stays.
+        /// The soft delete: IsDelete = 1 with DeletePid and DeleteDate, by key; the row stays.
         /// </summary>
         protected int MarkDeleted(string Id, string DeletePid, DateTime? DeleteDate)
         {
-            return DbHelperSQL.ExecuteSql("UPDATE " + TableName + " SET IsDelete=1,DeletePid=@DeletePid,DeleteDate=@DeleteDate WHERE Id=@Id",
+            return DbHelperSQL.ExecuteSql("UPDATE " + TableName + " SET IsDelete=1,DeletePid=@DeletePid,DeleteDate=@DeleteDate WHERE " + KeyName + "=@Id",
                 new SqlParameter("@DeletePid", DeletePid), new SqlParameter("@DeleteDate", DeleteDate), new SqlParameter("@Id", Id));
         }
 
