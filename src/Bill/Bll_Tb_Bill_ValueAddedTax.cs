@@ -111,10 +111,10 @@ namespace ELBELIA.BLL.Bill
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// If the lookup throws, null is returned. If only caching throws, the loaded entity is
-			// returned uncached.
+			// If the lookup throws, the exception reaches the caller. If only caching throws, the
+			// loaded entity is returned uncached.
 			return (ELBELIA.Model.Bill.Tb_Bill_ValueAddedTax)objModel;
 		}
 

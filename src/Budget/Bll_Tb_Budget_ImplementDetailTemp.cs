@@ -77,9 +77,8 @@ namespace ELBELIA.BLL.Budget
 			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				// Any exception from the lookup or the config read is swallowed. If the lookup
-				// fails, the method returns null. If only the config read fails, it returns the
-				// fetched record without caching it.
+				// An exception from the lookup reaches the caller. If only the config read fails,
+				// it returns the fetched record without caching it.
 				try
 				{
 					objModel = dal.GetModel(ID);
@@ -96,7 +95,7 @@ namespace ELBELIA.BLL.Budget
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			// A cached object of another type under this key would make this cast throw
 			// InvalidCastException.

@@ -74,8 +74,8 @@ namespace ELBELIA.BLL.Budget
 			object objModel = LTP.Common.DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				// Exceptions are swallowed. A failed lookup returns null, and a failed config read
-				// returns the record uncached.
+				// A failed lookup throws to the caller, and a failed config read returns the record
+				// uncached.
 				try
 				{
 					objModel = dal.GetModel(PlanID);
@@ -90,7 +90,7 @@ namespace ELBELIA.BLL.Budget
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (ELBELIA.Model.Budget.Tb_Budget_Plan)objModel;
 		}

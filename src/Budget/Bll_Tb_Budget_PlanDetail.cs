@@ -74,8 +74,8 @@ namespace ELBELIA.BLL.Budget
 			// Only a null result from the cache triggers a database read.
 			if (objModel == null)
 			{
-				// All exceptions are caught. A lookup failure yields null, and a config failure
-				// returns the record without caching it.
+				// A lookup failure reaches the caller, and a config failure returns the record
+				// without caching it.
 				try
 				{
 					objModel = dal.GetModel(PlanDetailID);
@@ -90,7 +90,7 @@ namespace ELBELIA.BLL.Budget
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (ELBELIA.Model.Budget.Tb_Budget_PlanDetail)objModel;
 		}

@@ -75,8 +75,8 @@ namespace ELBELIA.BLL.Budget
 			{
 				try
 				{
-					// If this call throws, the catch below swallows the exception and the method
-					// returns null.
+					// If this call throws, the exception reaches the caller; the catch below takes
+					// only a failure in caching.
 					objModel = dal.GetModel(ID);
 					// Null results are not stored, so repeated lookups of a missing ID reach the
 					// database each time.
@@ -88,7 +88,7 @@ namespace ELBELIA.BLL.Budget
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (ELBELIA.Model.Budget.Tb_Budget_PlanDetailTemp)objModel;
 		}

@@ -86,10 +86,10 @@ namespace ELBELIA.BLL.Budget
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// If GetModel throws, null is returned. If only SetCache throws, the loaded entity is
-			// still returned but stays uncached.
+			// If GetModel throws, the exception reaches the caller. If only SetCache throws, the
+			// loaded entity is still returned but stays uncached.
 			return (ELBELIA.Model.Budget.Tb_Budget_Template)objModel;
 		}
 

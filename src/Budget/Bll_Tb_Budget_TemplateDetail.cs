@@ -86,10 +86,10 @@ namespace ELBELIA.BLL.Budget
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// If GetModel throws, null is returned. If SetCache throws, the entity is returned
-			// without being cached.
+			// If GetModel throws, the exception reaches the caller. If SetCache throws, the entity
+			// is returned without being cached.
 			return (ELBELIA.Model.Budget.Tb_Budget_TemplateDetail)objModel;
 		}
 

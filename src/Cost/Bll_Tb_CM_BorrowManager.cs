@@ -90,8 +90,9 @@ namespace ELBELIA.BLL.Cost
 			{
 				try
 				{
-					// Exceptions here are swallowed and the method returns null. A null result is
-					// not cached, so a missing record is queried on every call.
+					// An exception from this lookup reaches the caller; only a failure in caching
+					// is swallowed. A null result is not cached, so a missing record is queried on
+					// every call.
 					objModel = dal.GetModel(ID);
 					if (objModel != null)
 					{
@@ -101,7 +102,7 @@ namespace ELBELIA.BLL.Cost
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (ELBELIA.Model.Cost.Tb_CM_BorrowManager)objModel;
 		}

@@ -72,8 +72,8 @@ namespace ELBELIA.BLL.Cost
 			{
 				try
 				{
-					// Exceptions from the lookup or the cache write are swallowed and null is
-					// returned. A null result is not stored, so a missing contract is queried on
+					// Exceptions from the lookup reach the caller; those from the cache write are
+					// swallowed. A null result is not stored, so a missing contract is queried on
 					// every call.
 					objModel = dal.GetModel(CId);
 					if (objModel != null)
@@ -86,7 +86,7 @@ namespace ELBELIA.BLL.Cost
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (ELBELIA.Model.Cost.Tb_CM_Contract)objModel;
 		}

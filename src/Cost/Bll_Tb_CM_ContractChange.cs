@@ -72,8 +72,8 @@ namespace ELBELIA.BLL.Cost
 			{
 				try
 				{
-					// Exceptions here are swallowed and null is returned. A null result is not
-					// cached.
+					// A lookup exception reaches the caller; only a failure in caching is
+					// swallowed. A null result is not cached.
 					objModel = dal.GetModel(ChangeId);
 					if (objModel != null)
 					{
@@ -83,7 +83,7 @@ namespace ELBELIA.BLL.Cost
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (ELBELIA.Model.Cost.Tb_CM_ContractChange)objModel;
 		}

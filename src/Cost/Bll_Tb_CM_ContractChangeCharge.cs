@@ -72,8 +72,9 @@ namespace ELBELIA.BLL.Cost
 			{
 				try
 				{
-					// Exceptions are swallowed and null is returned. A missing record is not
-					// cached and is looked up again on every call.
+					// A lookup exception reaches the caller; only a failure in caching is
+					// swallowed. A missing record is not cached and is looked up again on every
+					// call.
 					objModel = dal.GetModel(CChargeId);
 					if (objModel != null)
 					{
@@ -83,7 +84,7 @@ namespace ELBELIA.BLL.Cost
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (ELBELIA.Model.Cost.Tb_CM_ContractChangeCharge)objModel;
 		}

@@ -70,8 +70,8 @@ namespace ELBELIA.BLL.HSPR
 			{
 				try
 				{
-					// Any exception from the lookup or from caching is swallowed below, so a
-					// failure returns null, the same as a missing card.
+					// An exception from the lookup reaches the caller; one from caching is
+					// swallowed below, and the record comes back uncached.
 					objModel = dal.GetModel(Id);
 					// A null result is not cached, so a missing id is queried again on every call.
 					if (objModel != null)
@@ -82,7 +82,7 @@ namespace ELBELIA.BLL.HSPR
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (Tb_HSPR_CustCard)objModel;
 		}

@@ -91,8 +91,7 @@ namespace ELBELIA.BLL.HSPR
             object objModel = LTP.Common.DataCache.GetCache(CacheKey);
             if (objModel == null)
             {
-                // A failed lookup is swallowed and returns null, the same as a record that does
-                // not exist.
+                // A failed lookup throws to the caller; only a failure in caching is swallowed.
                 try
                 {
                     objModel = dal.GetModel(Id);
@@ -105,7 +104,7 @@ namespace ELBELIA.BLL.HSPR
                         LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
                     }
                 }
-                catch { }
+                catch when (objModel != null) { }
             }
             return (ELBELIA.Model.HSPR.Tb_SR_SealRegistration)objModel;
         }

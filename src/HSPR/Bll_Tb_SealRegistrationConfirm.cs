@@ -76,9 +76,9 @@ namespace ELBELIA.BLL.HSPR
             // through to the database.
             if (objModel == null)
             {
-                // Any exception is swallowed. If GetModel throws, the method returns null. If only
-                // the config read or SetCache throws, the record loaded from the database is still
-                // returned, just not cached.
+                // If GetModel throws, the exception reaches the caller. If only the config read or
+                // SetCache throws, the record loaded from the database is still returned, just not
+                // cached.
                 try
                 {
                     objModel = dal.GetModel(ID);
@@ -92,7 +92,7 @@ namespace ELBELIA.BLL.HSPR
                         LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
                     }
                 }
-                catch { }
+                catch when (objModel != null) { }
             }
             return (ELBELIA.Model.HSPR.Tb_SealRegistrationConfirm)objModel;
         }

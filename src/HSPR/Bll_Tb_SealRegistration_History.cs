@@ -88,8 +88,8 @@ namespace ELBELIA.BLL.HSPR
             {
                 try
                 {
-                    // If this throws, the exception is swallowed below and the method returns
-                    // null, the same as for a missing record.
+                    // If this throws, the exception reaches the caller; the catch below takes only
+                    // a failure in caching.
                     objModel = dal.GetModel(Id);
                     // Only records that were found are cached, so absent IDs are queried every
                     // time.
@@ -101,7 +101,7 @@ namespace ELBELIA.BLL.HSPR
                         LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
                     }
                 }
-                catch { }
+                catch when (objModel != null) { }
             }
             return (ELBELIA.Model.HSPR.Tb_SealRegistration_History)objModel;
         }
