@@ -77,7 +77,8 @@ namespace ELBELIA.BLL.HI
             {
                 try
                 {
-                    // Exceptions here are swallowed below, and the method then returns null.
+                    // An exception here reaches the caller; the catch below takes only a failure in
+                    // caching.
                     objModel = dal.GetModel(Id);
                     // Missing entries are not cached and are looked up on every call.
                     if (objModel != null)
@@ -87,7 +88,7 @@ namespace ELBELIA.BLL.HI
                         LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
                     }
                 }
-                catch { }
+                catch when (objModel != null) { }
             }
             return (ELBELIA.Model.HI.Tb_HI_Dictionary)objModel;
         }

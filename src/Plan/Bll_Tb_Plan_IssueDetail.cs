@@ -67,8 +67,8 @@ namespace ELBELIA.BLL.Plan
 			object objModel = DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				// Any failure in loading or caching is swallowed, so the method returns null
-				// rather than throwing when the database or config fails.
+				// A failure in loading reaches the caller; a failure in caching is swallowed, and
+				// the loaded record comes back uncached.
 				try
 				{
 					objModel = dal.GetModel(DetailId);
@@ -82,7 +82,7 @@ namespace ELBELIA.BLL.Plan
 						DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (HM.Model.Plan.Tb_Plan_IssueDetail)objModel;
 		}

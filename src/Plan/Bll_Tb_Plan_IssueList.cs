@@ -63,8 +63,8 @@ namespace ELBELIA.BLL.Plan
 			object objModel = DataCache.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				// Errors are swallowed here as well; a failed load returns null, just like a
-				// missing record.
+				// A failed load throws to the caller, as in the detail class; only a failure in
+				// caching is swallowed.
 				try
 				{
 					objModel = dal.GetModel(IssueId);
@@ -76,7 +76,7 @@ namespace ELBELIA.BLL.Plan
 						DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (HM.Model.Plan.Tb_Plan_IssueList)objModel;
 		}

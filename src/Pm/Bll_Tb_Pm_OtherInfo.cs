@@ -84,10 +84,10 @@ namespace ELBELIA.BLL.Pm
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// Null when the record was not found or the load failed; a miss is never cached, so it
-			// is retried on the next call.
+			// Null when the record was not found, and a failed load throws; a miss is never cached,
+			// so it is retried on the next call.
 			return (ELBELIA.Model.Pm.Tb_Pm_OtherInfo)objModel;
 		}
 

@@ -83,10 +83,10 @@ namespace ELBELIA.BLL.Pm
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// Null when not found or the load failed; a miss is not cached and is retried next
-			// time.
+			// Null when not found, and a failed load throws; a miss is not cached and is retried
+			// next time.
 			return (ELBELIA.Model.Pm.Tb_Pm_PersonDemandVice)objModel;
 		}
 

@@ -84,10 +84,10 @@ namespace ELBELIA.BLL.Pm
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// If the lookup throws, the exception is dropped and null comes back, the same as for
-			// an Id that does not exist.
+			// If the lookup throws, the exception reaches the caller; null comes back only for an
+			// Id that does not exist.
 			return (ELBELIA.Model.Pm.Tb_Pm_PersonLevel)objModel;
 		}
 

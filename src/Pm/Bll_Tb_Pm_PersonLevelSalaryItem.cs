@@ -81,9 +81,9 @@ namespace ELBELIA.BLL.Pm
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// A failed lookup is swallowed and returns null, the same result as a missing Id.
+			// A failed lookup throws to the caller; null means a missing Id.
 			return (ELBELIA.Model.Pm.Tb_Pm_PersonLevelSalaryItem)objModel;
 		}
 

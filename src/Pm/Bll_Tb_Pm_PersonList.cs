@@ -109,10 +109,9 @@ namespace ELBELIA.BLL.Pm
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// A lookup that throws is silenced and yields null, the same as a person who does not
-			// exist.
+			// A lookup that throws reaches the caller; null means a person who does not exist.
 			return (ELBELIA.Model.Pm.Tb_Pm_PersonList)objModel;
 		}
 

@@ -84,10 +84,9 @@ namespace ELBELIA.BLL.Pm
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// Exceptions during the lookup are dropped, and the caller then gets null, as for a
-			// missing PpId.
+			// Exceptions during the lookup reach the caller; null means a missing PpId.
 			return (Tb_Pm_PersonListExtend)objModel;
 		}
 

@@ -79,9 +79,9 @@ namespace ELBELIA.BLL.Pm
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
-			// If the lookup throws, the error is swallowed and null is returned.
+			// If the lookup throws, the error reaches the caller.
 			return (ELBELIA.Model.Pm.Tb_Pm_PersonRecord)objModel;
 		}
 

@@ -76,9 +76,8 @@ namespace ELBELIA.BLL.Pm
 			{
 				try
 				{
-					// Any exception from the lookup, the config read or the cache write is
-					// swallowed. The caller then gets whatever objModel holds at that point, which
-					// is null if the lookup itself failed.
+					// An exception from the lookup reaches the caller. One from the config read or
+					// the cache write is swallowed, and the caller gets the loaded record uncached.
 					objModel = dal.GetModel(Id);
 					if (objModel != null)
 					{
@@ -90,7 +89,7 @@ namespace ELBELIA.BLL.Pm
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch when (objModel != null) {}
 			}
 			return (ELBELIA.Model.Pm.Tb_Sys_RoleLevelPope)objModel;
 		}
